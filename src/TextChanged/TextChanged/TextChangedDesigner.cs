@@ -1,0 +1,11 @@
+using AjaxControlToolkit.Design;
+using System.Web.UI;
+
+namespace TextChanged
+{
+    class TextChangedDesigner : ExtenderControlBaseDesigner<TextChangedExtender>
+    {
+        public TextChangedDesigner()
+        { }
+    }
+}
