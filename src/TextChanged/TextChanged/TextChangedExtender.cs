@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Web.UI;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using TextChanged;
 
 [assembly: System.Web.UI.WebResource("TextChanged.TextChangedBehavior.js", "text/javascript")]
 [assembly: System.Web.UI.WebResource("TextChanged.TextChangedBehavior.css", "text/css")]
